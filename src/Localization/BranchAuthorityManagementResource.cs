@@ -1,0 +1,5 @@
+namespace EvviRel.BranchAuthorityManagement.Localization;
+
+public class BranchAuthorityManagementResource
+{
+}
