@@ -30,9 +30,6 @@ public class BranchAuthorityController : BranchAuthorityManagementController, IB
         BranchAuthorityAppService = branchAuthorityAppService;
     }
 
-    /// <summary>
-    /// Reading a user's assignments needs the same permission as editing them, not just sign-in.
-    /// </summary>
     [Authorize("BranchAuthorityManagement.EditUserBranchAuthority")]
     [HttpPost("CreateUserBranchAuthorities")]
     public async Task CreateUserBranchAuthoritiesAsync(CreateUserAuthorityBranchConfigurationDto input)
@@ -40,6 +37,9 @@ public class BranchAuthorityController : BranchAuthorityManagementController, IB
         await BranchAuthorityAppService.CreateUserBranchAuthoritiesAsync(input);
     }
 
+    /// <summary>
+    /// Reading a user's assignments needs the same permission as editing them, not just sign-in.
+    /// </summary>
     [Authorize("BranchAuthorityManagement.EditUserBranchAuthority")]
     [HttpGet("GetUserBranchAuthorities")]
     public async Task<UserBranchAuthoritiesDto> GetUserBranchAuthoritiesAsync(Guid userId)
