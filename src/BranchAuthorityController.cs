@@ -1,4 +1,3 @@
-using EvviRel.BranchAuthorityManagement;
 using Asp.Versioning;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
